@@ -31,7 +31,7 @@ namespace ZenmeBex {
 			if(OnMyMouseWheel != null) {
 				// With a subscriber attached, the direction goes to it and the grid keeps its
 				// normal wheel scrolling.
-				OnMyMouseWheel(e.Delta > 0 ? Direction.FORWARD : Direction.BACKWARD);
+				OnMyMouseWheel(e.Delta > 0 ? Direction.Up : Direction.Down);
 				base.OnMouseWheel(e);
 			} else {
 				if(Rows.Count == 0 || CurrentCell == null)

@@ -52,6 +52,15 @@ namespace OSHAMgr.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Address.
+        /// </summary>
+        internal static string Address {
+            get {
+                return ResourceManager.GetString("Address", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap About {
@@ -142,6 +151,16 @@ namespace OSHAMgr.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to System.Byte[].
+        /// </summary>
+        internal static byte[] Copyright {
+            get {
+                object obj = ResourceManager.GetObject("Copyright", resourceCulture);
+                return ((byte[])(obj));
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap grayclaw {
@@ -168,6 +187,15 @@ namespace OSHAMgr.Properties {
             get {
                 object obj = ResourceManager.GetObject("ok", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Path.
+        /// </summary>
+        internal static string Path {
+            get {
+                return ResourceManager.GetString("Path", resourceCulture);
             }
         }
         
@@ -218,6 +246,16 @@ namespace OSHAMgr.Properties {
             get {
                 object obj = ResourceManager.GetObject("Wait", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to System.Byte[].
+        /// </summary>
+        internal static byte[] Welcome {
+            get {
+                object obj = ResourceManager.GetObject("Welcome", resourceCulture);
+                return ((byte[])(obj));
             }
         }
     }

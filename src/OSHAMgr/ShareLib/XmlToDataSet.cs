@@ -59,7 +59,13 @@ namespace OSHAMgr.ShareLib
 
                 // On failure the caller still gets this DataSet, empty or partly filled, never
                 // null, so callers cannot tell failure from an empty file.
-                dataSet.ReadXml(filePath);
+                // Save and SaveXml write Deflate-compressed XML, so it is read back through a
+                // DeflateStream.
+                using (FileStream fs = new FileStream(filePath, FileMode.Open, FileAccess.Read))
+                using (DeflateStream decompStream = new DeflateStream(fs, CompressionMode.Decompress))
+                {
+                    dataSet.ReadXml(decompStream);
+                }
             }
             catch (Exception exe)
             {

@@ -1,0 +1,11 @@
+using System;
+
+namespace ZenmeBex
+{
+	/// <summary>
+	/// Data of the SelectedTabPageChangeEventHandler delegate.
+	/// </summary>
+	public class TabPageChangeEventArgs : EventArgs
+	{
+	}
+}
