@@ -45,6 +45,13 @@ namespace OSHAMgr
             InitializeComponent();
         }
 
+        /// <summary>
+        /// While the start runs, this window decides itself whether the program ends: a start
+        /// dialog that calls Application.Exit (the forgot-password page does) would otherwise
+        /// dispose it under its own Load, and under Mono the program would then never end.
+        /// </summary>
+        private bool starting;
+
         private string DataFile
         {
             get { return Util.getOSHAPath() + "\\Data\\" + ConstantValue.cDataSourceName; }
@@ -60,8 +67,14 @@ namespace OSHAMgr
             splash.Close();
 
             // Each check ends the program when the user does not get past it.
-            if (!CheckLicense() || !CheckLogin())
+            starting = true;
+            bool passed = CheckLicense() && CheckLogin();
+            starting = false;
+            if (!passed)
             {
+                // A dialog that disposes itself while it is shown leaves this window disabled
+                // under Mono, and a disabled window does not close.
+                Enabled = true;
                 Close();
             }
         }
@@ -138,6 +151,11 @@ namespace OSHAMgr
                 return disclaimer.ShowDialog() == DialogResult.OK;
             }
             return true;
+        }
+
+        private void frmMain_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            e.Cancel = starting;
         }
 
         private void mnuExit_Click(object sender, EventArgs e)

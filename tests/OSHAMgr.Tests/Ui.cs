@@ -141,6 +141,12 @@ namespace OSHAMgr.Tests
                         : "the program did not end after the last step");
                     Application.Exit();
                 }
+                if (failure != null && sinceStep.Elapsed.TotalSeconds > 40)
+                {
+                    // The program did not end on Application.Exit either.
+                    Console.WriteLine(failure);
+                    Environment.Exit(1);
+                }
                 if (failure != null || next >= steps.Length || top == null || !steps[next].Matches(top))
                     return;
                 Step step = steps[next++];

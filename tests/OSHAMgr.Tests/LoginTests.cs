@@ -1,0 +1,100 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace OSHAMgr.Tests
+{
+    public class LoginTests
+    {
+        private static Step Password(string password)
+        {
+            return Step.For<frmDisclaimer>("password " + password, login =>
+            {
+                Ui.Get<TextBox>(login, "edtPassword").Text = password;
+                Ui.Click(login, "btnPasswordOK");
+            });
+        }
+
+        private static readonly Action<string> invalid = text => Assert.Equal("Invalid password, please try again.", text);
+
+        [Fact]
+        public void SetPasswordThenTheNextStartAsksForIt()
+        {
+            Ui.InProcesses(
+                () =>
+                {
+                    Ui.WriteDemo(10);
+                    Ui.Start(Ui.ContinueDemo,
+                        Step.For<frmMain>("Edit > Set Password", main => Ui.Menu(main, "mnuEdit", "mnuSetPassword")),
+                        Step.For<Form>("input box", box =>
+                        {
+                            box.Controls.OfType<TextBox>().Single().Text = "secret";
+                            box.Controls.OfType<Button>().Single(b => b.DialogResult == DialogResult.OK).PerformClick();
+                        }),
+                        Ui.Exit);
+                    DataRow establishment = Ui.ReadData().Tables["memEstablishment"].Rows[0];
+                    Assert.Equal("secret", establishment["Login"]);
+                    Assert.Equal(true, establishment["ShowLogin"]);
+                },
+                () => Ui.Start(Ui.ContinueDemo, Password("wrong"), Step.Message(invalid), Password("secret"), Ui.Exit),
+                () => Ui.Start(Ui.ContinueDemo,
+                    Password("a"), Step.Message(invalid), Password("b"), Step.Message(invalid),
+                    Password("c"), Step.Message(invalid), Password("d"), Step.Message(invalid)));
+        }
+
+        [Fact]
+        public void DisclaimerMustBeAgreedToAndDontShowThisAgainSkipsIt()
+        {
+            Ui.InProcesses(
+                () =>
+                {
+                    Ui.WriteDemo(10, data => data.Tables["memEstablishment"].Rows[0]["ShowDisclaimer"] = true);
+                    Ui.Start(Ui.ContinueDemo, Step.For<frmDisclaimer>("close the disclaimer", disclaimer => disclaimer.Close()));
+                },
+                () =>
+                {
+                    Ui.Start(Ui.ContinueDemo,
+                        Step.For<frmDisclaimer>("Don't show this again", disclaimer =>
+                        {
+                            Ui.Get<CheckBox>(disclaimer, "chkDontShow").Checked = true;
+                            Ui.Click(disclaimer, "btnAgree");
+                        }),
+                        Ui.Exit);
+                    Assert.Equal(false, Ui.ReadData().Tables["memEstablishment"].Rows[0]["ShowDisclaimer"]);
+                },
+                () => Ui.Start(Ui.ContinueDemo, Ui.Exit));
+        }
+
+        [Fact]
+        public void ForgotPasswordRefusesShortAndWrongKeysAndAWrongKeyEndsTheProgram()
+        {
+            Ui.InProcesses(() =>
+            {
+                Ui.WriteDemo(10, data =>
+                {
+                    data.Tables["memEstablishment"].Rows[0]["Login"] = "secret";
+                    data.Tables["memEstablishment"].Rows[0]["ShowLogin"] = true;
+                });
+                Ui.Start(Ui.ContinueDemo,
+                    Step.For<frmDisclaimer>("Ctrl+F1, Go", login =>
+                    {
+                        Ui.Raise(Ui.Get<TabControl>(login, "pcSplash"), "OnKeyDown", new KeyEventArgs(Keys.F1 | Keys.Control));
+                        Assert.Equal("tsForgotit", Ui.Get<TabControl>(login, "pcSplash").SelectedTab.Name);
+                        Ui.Get<TextBox>(login, "edtGen").Text = "123456789";
+                        Ui.Click(login, "btnGo");
+                    }),
+                    Step.Message(text => Assert.Equal("This is an invalid key.", text)),
+                    Step.For<frmDisclaimer>("Generate, Go", login =>
+                    {
+                        Ui.Click(login, "btnGenerate");
+                        Assert.Equal(10, Ui.Get<Label>(login, "lblGen").Text.Length);
+                        Ui.Get<TextBox>(login, "edtGen").Text = "AAAAAAAAAA";
+                        Ui.Click(login, "btnGo");
+                    }),
+                    Step.Message(text => Assert.Equal("Invalid key Entered", text)));
+            });
+        }
+    }
+}
