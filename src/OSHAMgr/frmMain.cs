@@ -173,7 +173,7 @@ namespace OSHAMgr
         private void mnuSetPassword_Click(object sender, EventArgs e)
         {
             // An empty answer turns the login off.
-            string password = Interaction.InputBox("Enter the new password, or leave it empty to turn the password off.", ConstantValue.C_AppTitle, "");
+            string password = Interaction.InputBox("New password (leave empty for none):", ConstantValue.C_AppTitle, "");
             DataRow establishment = OSHADataSet.Tables["memEstablishment"].Rows[0];
             establishment["Login"] = password;
             establishment["ShowLogin"] = password.Length > 0;
