@@ -85,16 +85,17 @@ namespace OSHAMgr
         /// </summary>
         private void LoadData()
         {
-            if (File.Exists(DataFile))
+            string dataFile = DataFile;
+            if (File.Exists(dataFile))
             {
-                OSHADataSet = new XmlToDataSet().Load(DataFile);
+                OSHADataSet = new XmlToDataSet().Load(dataFile);
             }
             else
             {
                 OSHADataSet = new DataSet();
                 OSHADataSet.ReadXml(Application.StartupPath + "\\Data\\OSHA_Data.xml");
                 Directory.CreateDirectory(Util.getOSHAPath() + "\\Data");
-                new XmlToDataSet().SaveXml(OSHADataSet, DataFile);
+                new XmlToDataSet().SaveXml(OSHADataSet, dataFile);
             }
         }
 
