@@ -101,8 +101,21 @@ namespace OSHAMgr
 
         private bool CheckLicense()
         {
-            DataRow license = OSHADataSet.Tables["memLicense"].Rows[0];
             frmProductKey productKey = new frmProductKey();
+            if (!FillLicense(productKey) && ShowProductKey(productKey) != DialogResult.OK)
+            {
+                return false;
+            }
+            Util.ShowExpiringMessage(Util.License);
+            return true;
+        }
+
+        /// <summary>
+        /// Fills Util.License from the memLicense row; true when the row holds a valid key.
+        /// </summary>
+        private bool FillLicense(frmProductKey productKey)
+        {
+            DataRow license = OSHADataSet.Tables["memLicense"].Rows[0];
             bool validKey = false;
             if (license["ValidLicense"] != DBNull.Value && Convert.ToBoolean(license["ValidLicense"]))
             {
@@ -115,20 +128,22 @@ namespace OSHAMgr
                 Util.License.ExpireDate = Convert.ToDateTime(license["DemoEnd"]);
                 Util.License.Expired = Util.License.ExpireDate < DateTime.Today;
             }
-
-            if (!validKey && ShowProductKey(productKey) != DialogResult.OK)
-            {
-                return false;
-            }
-            Util.ShowExpiringMessage(Util.License);
-            return true;
+            return validKey;
         }
 
+        /// <summary>
+        /// Shows the product-key dialog; after OK, Util.License follows what the dialog wrote.
+        /// </summary>
         private DialogResult ShowProductKey(frmProductKey productKey)
         {
             productKey.OSHADataSet = OSHADataSet;
             productKey.licenseTable = OSHADataSet.Tables["memLicense"];
-            return productKey.ShowDialog();
+            DialogResult result = productKey.ShowDialog();
+            if (result == DialogResult.OK)
+            {
+                FillLicense(productKey);
+            }
+            return result;
         }
 
         private bool CheckLogin()
@@ -166,9 +181,11 @@ namespace OSHAMgr
 
         private void mnuEstablishment_Click(object sender, EventArgs e)
         {
-            frmCompany company = new frmCompany();
-            company.OSHADataSet = OSHADataSet;
-            company.ShowDialog();
+            using (frmCompany company = new frmCompany())
+            {
+                company.OSHADataSet = OSHADataSet;
+                company.ShowDialog();
+            }
         }
 
         private void mnuSetPassword_Click(object sender, EventArgs e)
@@ -197,16 +214,21 @@ namespace OSHAMgr
         /// </summary>
         private void ShowCalc(int page)
         {
-            frmCalc calc = new frmCalc();
-            calc.OSHASet = OSHADataSet;
-            calc.sYear = (DateTime.Today.Year - 1).ToString();
-            calc.TabIndex = page;
-            calc.ShowDialog();
+            using (frmCalc calc = new frmCalc())
+            {
+                calc.OSHASet = OSHADataSet;
+                calc.sYear = (DateTime.Today.Year - 1).ToString();
+                calc.TabIndex = page;
+                calc.ShowDialog();
+            }
         }
 
         private void mnuData_Click(object sender, EventArgs e)
         {
-            new frmDataView().ShowDialog();
+            using (frmDataView dataView = new frmDataView())
+            {
+                dataView.ShowDialog();
+            }
         }
 
         private void mnuProductKey_Click(object sender, EventArgs e)

@@ -8,11 +8,20 @@ namespace OSHAMgr.Tests
     public class LicenseTests
     {
         [Fact]
-        public void FirstStartDemoWritesItsDatesAndOpensTheMainWindow()
+        public void FirstStartDemoWritesItsDatesAndTheHelpMenuShowsTheDemo()
         {
             Ui.InProcesses(() =>
             {
-                Ui.Start(Ui.Demo, Ui.Agree, Step.For<frmMain>("main window", main => main.Close()));
+                Ui.Start(Ui.Demo, Ui.Agree,
+                    Step.For<frmMain>("Help > Enter Product Key", main => Ui.Menu(main, "mnuHelp", "mnuProductKey")),
+                    Step.For<frmProductKey>("demo just begun", key =>
+                    {
+                        Assert.Contains("DEMO license expires on " + DateTime.Today.AddDays(30).ToString("MM/dd/yyyy"), Ui.Get<RichTextBox>(key, "richTextBoxProductKey").Text);
+                        Assert.True(Ui.Get<Button>(key, "btnDemo").Visible);
+                        Assert.False(Ui.Get<Button>(key, "btnCancel").Visible);
+                        Ui.Click(key, "btnDemo");
+                    }),
+                    Ui.Exit);
                 DataRow license = Ui.ReadData().Tables["memLicense"].Rows[0];
                 Assert.Equal(true, license["DemoMode"]);
                 Assert.Equal(DateTime.Today, license["DemoStart"]);
