@@ -7,21 +7,30 @@ namespace OSHAMgr.Tests
 {
     public class LicenseTests
     {
+        private static readonly Step ProductKeyMenu = Step.For<frmMain>("Help > Enter Product Key", main => Ui.Menu(main, "mnuHelp", "mnuProductKey"));
+
+        /// <summary>
+        /// The dialog of a demo that ends in the given number of days: it shows the end, hides
+        /// Cancel and lets the demo go on, which the step then does.
+        /// </summary>
+        private static Step ContinueDemoEnding(int daysLeft)
+        {
+            return Step.For<frmProductKey>("demo under way", key =>
+            {
+                Assert.Contains("DEMO license expires on " + DateTime.Today.AddDays(daysLeft).ToString("MM/dd/yyyy"), Ui.Get<RichTextBox>(key, "richTextBoxProductKey").Text);
+                Assert.False(Ui.Get<Button>(key, "btnCancel").Visible);
+                Assert.True(Ui.Get<Button>(key, "btnDemo").Visible);
+                Assert.True(Ui.Get<Button>(key, "btnDemo").Enabled);
+                Ui.Click(key, "btnDemo");
+            });
+        }
+
         [Fact]
         public void FirstStartDemoWritesItsDatesAndTheHelpMenuShowsTheDemo()
         {
             Ui.InProcesses(() =>
             {
-                Ui.Start(Ui.Demo, Ui.Agree,
-                    Step.For<frmMain>("Help > Enter Product Key", main => Ui.Menu(main, "mnuHelp", "mnuProductKey")),
-                    Step.For<frmProductKey>("demo just begun", key =>
-                    {
-                        Assert.Contains("DEMO license expires on " + DateTime.Today.AddDays(30).ToString("MM/dd/yyyy"), Ui.Get<RichTextBox>(key, "richTextBoxProductKey").Text);
-                        Assert.True(Ui.Get<Button>(key, "btnDemo").Visible);
-                        Assert.False(Ui.Get<Button>(key, "btnCancel").Visible);
-                        Ui.Click(key, "btnDemo");
-                    }),
-                    Ui.Exit);
+                Ui.Start(Ui.Demo, Ui.Agree, ProductKeyMenu, ContinueDemoEnding(30), Ui.Exit);
                 DataRow license = Ui.ReadData().Tables["memLicense"].Rows[0];
                 Assert.Equal(true, license["DemoMode"]);
                 Assert.Equal(DateTime.Today, license["DemoStart"]);
@@ -35,17 +44,7 @@ namespace OSHAMgr.Tests
             Ui.InProcesses(() =>
             {
                 Ui.WriteDemo(10);
-                Step check = Step.For<frmProductKey>("demo under way", key =>
-                {
-                    Assert.Contains("DEMO license expires on " + DateTime.Today.AddDays(10).ToString("MM/dd/yyyy"), Ui.Get<RichTextBox>(key, "richTextBoxProductKey").Text);
-                    Assert.False(Ui.Get<Button>(key, "btnCancel").Visible);
-                    Assert.True(Ui.Get<Button>(key, "btnDemo").Enabled);
-                    Ui.Click(key, "btnDemo");
-                });
-                Ui.Start(check,
-                    Step.For<frmMain>("Help > Enter Product Key", main => Ui.Menu(main, "mnuHelp", "mnuProductKey")),
-                    check,
-                    Ui.Exit);
+                Ui.Start(ContinueDemoEnding(10), ProductKeyMenu, ContinueDemoEnding(10), Ui.Exit);
             });
         }
 
