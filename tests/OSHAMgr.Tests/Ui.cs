@@ -224,18 +224,22 @@ namespace OSHAMgr.Tests
 
     public class Step
     {
+        private static readonly FieldInfo Starting = typeof(frmMain).GetField("starting", BindingFlags.Instance | BindingFlags.NonPublic);
+
         public string Name;
         public Func<Form, bool> Matches;
         public Action<Form> Act;
 
         /// <summary>
-        /// A dialog of type T, or the main window, on top.
+        /// A dialog of type T, or the main window, on top. The main window counts only once its
+        /// start has run: the last start dialog's modal loop can still tick after that dialog is
+        /// gone, and until the start ends the main window cancels its own closing.
         /// </summary>
         public static Step For<T>(string name, Action<T> act) where T : Form
         {
             Step step = new Step();
             step.Name = name;
-            step.Matches = form => form.GetType() == typeof(T) && (form.Modal || form is frmMain);
+            step.Matches = form => form.GetType() == typeof(T) && (form.Modal || form is frmMain && !(bool)Starting.GetValue(form));
             step.Act = form => act((T)form);
             return step;
         }
