@@ -53,7 +53,7 @@ namespace ZenmeBex
 		protected override void OnMouseUp(MouseEventArgs mevent) 
 		{
 			base.OnMouseUp (mevent);
-			if(!_WetherRecover)
+			if(_WetherRecover)
 				this.BackgroundImage = _BackgroundImageNormal;
 			
 		}

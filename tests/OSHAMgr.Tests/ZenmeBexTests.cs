@@ -50,15 +50,11 @@ namespace OSHAMgr.Tests
                 Ui.Raise(button, "OnMouseDown", mouse);
                 Assert.Same(pressed, button.BackgroundImage);
                 Ui.Raise(button, "OnMouseUp", mouse);
-                Assert.Same(pressed, button.BackgroundImage);
+                Assert.Same(normal, button.BackgroundImage);
                 button.WetherRecover = false;
                 Ui.Raise(button, "OnMouseDown", mouse);
                 Ui.Raise(button, "OnMouseUp", mouse);
                 Assert.Same(pressed, button.BackgroundImage);
-                button.BackgroundImage = normal;
-                Ui.Raise(button, "OnMouseDown", mouse);
-                Ui.Raise(button, "OnMouseUp", mouse);
-                Assert.Same(normal, button.BackgroundImage);
             });
         }
 
