@@ -75,6 +75,7 @@ namespace OSHAMgr
 			Point point2=new Point(1500,24);
 			
 			e.Graphics.DrawLine(myPen, point1, point2); 
+			myPen.Dispose();
 			
 			base.OnPaint(e);
 			 // This second line is drawn after the base paint, so it covers whatever the items
@@ -85,6 +86,7 @@ namespace OSHAMgr
 			 point2=new Point(1500,30);
 			
 			e.Graphics.DrawLine(myPen, point1, point2); 
+			myPen.Dispose();
 		}
 		
 		#endregion

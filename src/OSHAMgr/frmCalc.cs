@@ -422,15 +422,21 @@ namespace OSHAMgr
             {
                 DataTable dtHours = OSHASet.Tables["memTotalHours"];
                 DataRow[] foundRow = dtHours.Select("Year=" + sYear);
+                // An empty or unreadable field is saved as 0, as the totals count it.
+                Int32 fullTimeEmployees;
+                double yearHours, overtimeHours;
+                Int32.TryParse(edtFullTimeEmployees.Text, out fullTimeEmployees);
+                Double.TryParse(edtNumberOfHoursWorked.Text, out yearHours);
+                Double.TryParse(edtOverTimeHours.Text, out overtimeHours);
                 // The first save for a year adds a row, and later saves update the first matching
                 // row in place.
                 if (foundRow.Length == 0)
                 {
                     DataRow dr = dtHours.NewRow();
                     dr["Year"] = Convert.ToInt32(sYear);
-                    dr["FullTimeEmployees"] = Convert.ToInt32(edtFullTimeEmployees.Text.ToString());
-                    dr["YearHours"] = Convert.ToDouble(edtNumberOfHoursWorked.Text.ToString());
-                    dr["OvertimeHours"] = Convert.ToDouble(edtOverTimeHours.Text.ToString());
+                    dr["FullTimeEmployees"] = fullTimeEmployees;
+                    dr["YearHours"] = yearHours;
+                    dr["OvertimeHours"] = overtimeHours;
 
                     dtHours.Rows.Add(dr);
                     dtHours.AcceptChanges();
@@ -440,9 +446,9 @@ namespace OSHAMgr
                     DataRow dr = foundRow[0];
                     dr.BeginEdit();
                     dr["Year"] = Convert.ToInt32(sYear);
-                    dr["FullTimeEmployees"] = Convert.ToInt32(edtFullTimeEmployees.Text.ToString());
-                    dr["YearHours"] = Convert.ToDouble(edtNumberOfHoursWorked.Text.ToString());
-                    dr["OvertimeHours"] = Convert.ToDouble(edtOverTimeHours.Text.ToString());
+                    dr["FullTimeEmployees"] = fullTimeEmployees;
+                    dr["YearHours"] = yearHours;
+                    dr["OvertimeHours"] = overtimeHours;
                     dr.EndEdit();
                     dtHours.AcceptChanges();
                 }
@@ -516,7 +522,8 @@ namespace OSHAMgr
             double totalHoursWroded = 0;
             if (edtNumberOfHoursWorked.Text.ToString().Length > 0)
             {
-                totalHoursWroded = Convert.ToDouble(edtNumberOfHoursWorked.Text.ToString());
+                // Text that is not yet a number, such as a lone ".", counts as 0.
+                Double.TryParse(edtNumberOfHoursWorked.Text.ToString(), out totalHoursWroded);
             }
 
             // update total hours
@@ -525,8 +532,9 @@ namespace OSHAMgr
             double totalOvertimehour = 0;
             if (edtOverTimeHours.Text.ToString().Length > 0)
             {
-                totalOvertimehour = Convert.ToDouble(edtOverTimeHours.Text.ToString()) + FullTimeEmployees * totalHoursWroded;
+                Double.TryParse(edtOverTimeHours.Text.ToString(), out totalOvertimehour);
             }
+            totalOvertimehour = totalOvertimehour + FullTimeEmployees * totalHoursWroded;
 
             Int32 iData = 0;
             try
@@ -599,7 +607,8 @@ namespace OSHAMgr
 
         private void edtNumberOfHoursWorked_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if ((e.KeyChar >= '0' && e.KeyChar <= '9') || (e.KeyChar == 0x08 || e.KeyChar == 0x2e || e.KeyChar == 0x6e))
+            // A '.' gets through only when the text outside the selection holds none.
+            if ((e.KeyChar >= '0' && e.KeyChar <= '9') || e.KeyChar == 0x08 || (e.KeyChar == 0x2e && edtNumberOfHoursWorked.Text.Remove(edtNumberOfHoursWorked.SelectionStart, edtNumberOfHoursWorked.SelectionLength).IndexOf('.') < 0))
             {
                 e.Handled = false;
             }
@@ -611,7 +620,8 @@ namespace OSHAMgr
 
         private void edtOverTimeHours_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if ((e.KeyChar >= '0' && e.KeyChar <= '9') || (e.KeyChar == 0x08 || e.KeyChar == 0x2e || e.KeyChar == 0x6e))
+            // A '.' gets through only when the text outside the selection holds none.
+            if ((e.KeyChar >= '0' && e.KeyChar <= '9') || e.KeyChar == 0x08 || (e.KeyChar == 0x2e && edtOverTimeHours.Text.Remove(edtOverTimeHours.SelectionStart, edtOverTimeHours.SelectionLength).IndexOf('.') < 0))
             {
                 e.Handled = false;
             }
@@ -661,13 +671,18 @@ namespace OSHAMgr
 
             DataTable dtHours = OSHASet.Tables["memTotalHours"];
             DataRow[] foundRow = dtHours.Select("Year=" + sYear);
+            Int32 fullTimeEmployees;
+            double yearHours, overtimeHours;
+            Int32.TryParse(edtFullTimeEmployees.Text, out fullTimeEmployees);
+            Double.TryParse(edtNumberOfHoursWorked.Text, out yearHours);
+            Double.TryParse(edtOverTimeHours.Text, out overtimeHours);
             if (foundRow.Length == 0)
             {
                 DataRow dr2 = dtHours.NewRow();
                 dr2["Year"] = Convert.ToInt32(sYear);
-                dr2["FullTimeEmployees"] = Convert.ToInt32(edtFullTimeEmployees.Text.ToString());
-                dr2["YearHours"] = Convert.ToDouble(edtNumberOfHoursWorked.Text.ToString());
-                dr2["OvertimeHours"] = Convert.ToDouble(edtOverTimeHours.Text.ToString());
+                dr2["FullTimeEmployees"] = fullTimeEmployees;
+                dr2["YearHours"] = yearHours;
+                dr2["OvertimeHours"] = overtimeHours;
 
                 dtHours.Rows.Add(dr2);
                 dtHours.AcceptChanges();
@@ -677,9 +692,9 @@ namespace OSHAMgr
                 DataRow dr2 = foundRow[0];
                 dr2.BeginEdit();
                 dr2["Year"] = Convert.ToInt32(sYear);
-                dr2["FullTimeEmployees"] = Convert.ToInt32(edtFullTimeEmployees.Text.ToString());
-                dr2["YearHours"] = Convert.ToDouble(edtNumberOfHoursWorked.Text.ToString());
-                dr2["OvertimeHours"] = Convert.ToDouble(edtOverTimeHours.Text.ToString());
+                dr2["FullTimeEmployees"] = fullTimeEmployees;
+                dr2["YearHours"] = yearHours;
+                dr2["OvertimeHours"] = overtimeHours;
                 dr2.EndEdit();
                 dtHours.AcceptChanges();
             }
@@ -750,6 +765,8 @@ namespace OSHAMgr
         private void gridPeriods_EditingControlShowing(object sender,
     DataGridViewEditingControlShowingEventArgs e)
         {
+            // The grid reuses its editing control, so the handler is taken off before it is added.
+            e.Control.KeyPress -= new KeyPressEventHandler(Control_KeyPress);
             e.Control.KeyPress += new KeyPressEventHandler(Control_KeyPress);
         }
 

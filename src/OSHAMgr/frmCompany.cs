@@ -133,15 +133,15 @@ namespace OSHAMgr
         private void edtZip_Leave(object sender, EventArgs e)
         {
             // A new frmMain is built only to reach its helper methods; this instance is never
-            // shown.
-            frmMain m = new frmMain();
-            m.isFormatRight(edtZip, "PostCode");
+            // shown, and it is disposed after the call.
+            using (frmMain m = new frmMain())
+                m.isFormatRight(edtZip, "PostCode");
         }
 
         private void edtZip_TextChanged(object sender, EventArgs e)
         {
-            frmMain m = new frmMain();
-            m.auto_Generate(edtZip,"zip");
+            using (frmMain m = new frmMain())
+                m.auto_Generate(edtZip,"zip");
         }
 
         private void edtState_KeyPress(object sender, KeyPressEventArgs e)
@@ -157,8 +157,8 @@ namespace OSHAMgr
 
         private void edtState_Leave(object sender, EventArgs e)
         {
-            frmMain m = new frmMain();
-            m.isFormatRight(edtState, "State");
+            using (frmMain m = new frmMain())
+                m.isFormatRight(edtState, "State");
         }
 
         private void edtState_TextChanged(object sender, EventArgs e)
@@ -231,16 +231,17 @@ namespace OSHAMgr
 
                 if (!f.existInNames(strKeyName, f.allStateName))
                 {
-                    // The test is on the raw text, so only a lowercase "e" becomes "AE"; an
-                    // uppercase "E" is cleared.
-                    if (edtState.Text.ToString().Equals("e"))//find stateAE
+                    // "e" in either case becomes "AE".
+                    if (edtState.Text.ToString().ToUpper().Equals("E"))//find stateAE
                     {
+                        f.Dispose();
                         edtState.Text = "AE";
                         return;
                     }
 
                     // Assigning Text re-raises TextChanged, which re-enters this handler with the
                     // new value.
+                    f.Dispose();
                     edtState.Text = null;
                     return;
                 }
@@ -252,6 +253,7 @@ namespace OSHAMgr
                 // maximum.
                 edtState.Select(2, 0);
             }
+            f.Dispose();
 
 
         }

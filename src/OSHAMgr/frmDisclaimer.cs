@@ -539,7 +539,7 @@ namespace OSHAMgr
 				KeyCode = (int)Keys.F1;
 			}
 
-			if(e.KeyCode == Keys.LControlKey && KeyCode == (int)Keys.F1)
+			if(e.KeyCode == Keys.ControlKey && KeyCode == (int)Keys.F1)
 			{
 				tsForgotit.Show();
 				this.Width = 290;
@@ -562,7 +562,7 @@ namespace OSHAMgr
 			int nSeconds = 0;
 			int nMilliseconds = 0;
 			double nDecimal = 0;
-			TimeSpan t = (DateTime.Now - Convert.ToDateTime("12/30/1899"));
+			TimeSpan t = (DateTime.Now - new DateTime(1899, 12, 30));
 			nDays = t.Days;
 			
 			dt = DateTime.Now;
@@ -579,7 +579,8 @@ namespace OSHAMgr
 			for(i = (sNow.Length-9); i<=sNow.Length;i++)
 			{
 				szSubString = sNow.Substring(i-1,1);
-				if(szSubString == ".")
+				// The decimal separator, '.' or ',' by culture, stands as 3.
+				if(!Char.IsDigit(szSubString, 0))
 				{
 					szSubString = "3";
 				}
@@ -609,7 +610,7 @@ namespace OSHAMgr
 
 		private void btnGo_Click(object sender, System.EventArgs e)
 		{
-			if(edtGen.Text.Length < 10)
+			if(edtGen.Text.Length < 10 || sGenerated == null)
 			{
 				MessageBox.Show("This is an invalid key.", ConstantValue.C_AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				return;
@@ -651,9 +652,9 @@ namespace OSHAMgr
 
 				for(i = 1; i<=10;i++)
 				{
-					szSubString = sNow.Substring(i-1,1);
+					szSubString = i <= sNow.Length ? sNow.Substring(i-1,1) : "";
 
-					if(szSubString != "." && szSubString != "")
+					if(szSubString != "" && Char.IsDigit(szSubString, 0))
 					{
 						x = x + (Convert.ToString((Convert.ToInt32(szSubString) + 65)));
 					}

@@ -106,5 +106,48 @@ namespace OSHAMgr.Tests
                 Assert.Equal(150.5, hours["OvertimeHours"]);
             });
         }
+
+        [Fact]
+        public void HoursFieldsTakeOnePointAndABlankOrUnreadableFieldCountsAsZero()
+        {
+            Ui.InProcesses(() =>
+            {
+                Ui.WriteDemo(10);
+                Ui.Start(Ui.ContinueDemo, Hours,
+                    Step.For<frmCalc>("keys, blank overtime, lone point, blank employees, Save", calc =>
+                    {
+                        foreach (string name in new[] { "edtNumberOfHoursWorked", "edtOverTimeHours" })
+                        {
+                            TextBox box = Ui.Get<TextBox>(calc, name);
+                            box.Text = "2000.5";
+                            box.Select(6, 0);
+                            KeyPressEventArgs letter = new KeyPressEventArgs('n'), second = new KeyPressEventArgs('.'), first = new KeyPressEventArgs('.');
+                            Ui.Raise(box, "OnKeyPress", letter);
+                            Ui.Raise(box, "OnKeyPress", second);
+                            box.Text = "2000";
+                            Ui.Raise(box, "OnKeyPress", first);
+                            Assert.True(letter.Handled && second.Handled && !first.Handled, name);
+                        }
+                        Ui.Get<TextBox>(calc, "edtFullTimeEmployees").Text = "10";
+                        Ui.Get<TextBox>(calc, "edtOverTimeHours").Text = "";
+                        Assert.Equal("20000", Ui.Get<Label>(calc, "lblTotalHoursWorded").Text);
+                        Ui.Get<TextBox>(calc, "edtNumberOfHoursWorked").Text = ".";
+                        Assert.Equal("0", Ui.Get<Label>(calc, "lblTotalHoursWorded").Text);
+                        Ui.Get<TextBox>(calc, "edtFullTimeEmployees").Text = "";
+                        Ui.Click(calc, "btnSave");
+                    }),
+                    Hours,
+                    Step.For<frmCalc>("lone point, Cancel", calc =>
+                    {
+                        Ui.Get<TextBox>(calc, "edtOverTimeHours").Text = ".";
+                        Ui.Click(calc, "btnCancel");
+                    }),
+                    Ui.Exit);
+                DataRow hours = Ui.ReadData().Tables["memTotalHours"].Select("Year=" + LastYear).Single();
+                Assert.Equal(0, hours["FullTimeEmployees"]);
+                Assert.Equal(0.0, hours["YearHours"]);
+                Assert.Equal(0.0, hours["OvertimeHours"]);
+            });
+        }
     }
 }

@@ -1,6 +1,9 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -67,34 +70,54 @@ namespace OSHAMgr.Tests
                 () => Ui.Start(Ui.ContinueDemo, Ui.Exit));
         }
 
+        private static readonly Step WrongKeyEnds = Step.Message(text => Assert.Equal("Invalid key Entered", text));
+
+        /// <summary>
+        /// Generate with day-first dates and a decimal comma, then Go with the code that Generate
+        /// gives at another time of day in place of its own.
+        /// </summary>
+        private static Step GoOn(string code)
+        {
+            return Step.For<frmDisclaimer>("Generate in fr-FR, Go on " + code, login =>
+            {
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("fr-FR");
+                Ui.Click(login, "btnGenerate");
+                Assert.Matches("^[D-M]{10}$", Ui.Get<Label>(login, "lblGen").Text);
+                typeof(frmDisclaimer).GetField("sGenerated", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(login, code);
+                Ui.Get<TextBox>(login, "edtGen").Text = "AAAAAAAAAA";
+                Ui.Click(login, "btnGo");
+            });
+        }
+
+        private static Step ForgotIt(string key)
+        {
+            return Step.For<frmDisclaimer>("Ctrl+F1, Go with " + key, login =>
+            {
+                Ui.Raise(Ui.Get<TabControl>(login, "pcSplash"), "OnKeyDown", new KeyEventArgs(Keys.F1 | Keys.Control));
+                Assert.Equal("tsForgotit", Ui.Get<TabControl>(login, "pcSplash").SelectedTab.Name);
+                Ui.Get<TextBox>(login, "edtGen").Text = key;
+                Ui.Click(login, "btnGo");
+            });
+        }
+
         [Fact]
         public void ForgotPasswordRefusesShortAndWrongKeysAndAWrongKeyEndsTheProgram()
         {
-            Ui.InProcesses(() =>
-            {
-                Ui.WriteDemo(10, data =>
+            Step invalidKey = Step.Message(text => Assert.Equal("This is an invalid key.", text));
+            Ui.InProcesses(
+                () =>
                 {
-                    data.Tables["memEstablishment"].Rows[0]["Login"] = "secret";
-                    data.Tables["memEstablishment"].Rows[0]["ShowLogin"] = true;
-                });
-                Ui.Start(Ui.ContinueDemo,
-                    Step.For<frmDisclaimer>("Ctrl+F1, Go", login =>
+                    Ui.WriteDemo(10, data =>
                     {
-                        Ui.Raise(Ui.Get<TabControl>(login, "pcSplash"), "OnKeyDown", new KeyEventArgs(Keys.F1 | Keys.Control));
-                        Assert.Equal("tsForgotit", Ui.Get<TabControl>(login, "pcSplash").SelectedTab.Name);
-                        Ui.Get<TextBox>(login, "edtGen").Text = "123456789";
-                        Ui.Click(login, "btnGo");
-                    }),
-                    Step.Message(text => Assert.Equal("This is an invalid key.", text)),
-                    Step.For<frmDisclaimer>("Generate, Go", login =>
-                    {
-                        Ui.Click(login, "btnGenerate");
-                        Assert.Equal(10, Ui.Get<Label>(login, "lblGen").Text.Length);
-                        Ui.Get<TextBox>(login, "edtGen").Text = "AAAAAAAAAA";
-                        Ui.Click(login, "btnGo");
-                    }),
-                    Step.Message(text => Assert.Equal("Invalid key Entered", text)));
-            });
+                        data.Tables["memEstablishment"].Rows[0]["Login"] = "secret";
+                        data.Tables["memEstablishment"].Rows[0]["ShowLogin"] = true;
+                    });
+                    // A 10-character key before Generate, then a code that starts with 0, whose
+                    // number loses a digit.
+                    Ui.Start(Ui.ContinueDemo, ForgotIt("123456789"), invalidKey, ForgotIt("AAAAAAAAAA"), invalidKey, GoOn("DEFGHIJKLM"), WrongKeyEnds);
+                },
+                // A code whose number is divided, which gives a decimal comma.
+                () => Ui.Start(Ui.ContinueDemo, ForgotIt("123456789"), invalidKey, GoOn("DEFDDIJKLM"), WrongKeyEnds));
         }
     }
 }

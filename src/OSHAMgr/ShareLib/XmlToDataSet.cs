@@ -34,14 +34,19 @@ namespace OSHAMgr.ShareLib
                 // Create the CompressionMode.Compress style DeflateStream
                 DeflateStream compStream = new DeflateStream(fs, CompressionMode.Compress, false);
 
-                // Write the schema as well as the data
-                pOSHASet.WriteXml(compStream, XmlWriteMode.WriteSchema);
+                try
+                {
+                    // Write the schema as well as the data
+                    pOSHASet.WriteXml(compStream, XmlWriteMode.WriteSchema);
+                }
+                finally
+                {
+                    // Close and clean up the compression stream
+                    compStream.Close();
 
-                // Close and clean up the compression stream
-                compStream.Close();
-
-                // Close and clean up the RawStream
-                fs.Close();
+                    // Close and clean up the RawStream
+                    fs.Close();
+                }
             }
         }
 
