@@ -17,6 +17,11 @@ namespace OSHAMgr.Tests
             return Ui.ReadData().Tables["mempayPeriods"].Select("Year=" + LastYear);
         }
 
+        private static DataRow SavedHours()
+        {
+            return Ui.ReadData().Tables["memTotalHours"].Select("Year=" + LastYear).Single();
+        }
+
         [Fact]
         public void AverageOfTwentySixPayPeriodsIsRoundedUpAndSavedForTheYear()
         {
@@ -100,7 +105,7 @@ namespace OSHAMgr.Tests
                         Ui.Click(calc, "btnCancel");
                     }),
                     Ui.Exit);
-                DataRow hours = Ui.ReadData().Tables["memTotalHours"].Select("Year=" + LastYear).Single();
+                DataRow hours = SavedHours();
                 Assert.Equal(10, hours["FullTimeEmployees"]);
                 Assert.Equal(2000.0, hours["YearHours"]);
                 Assert.Equal(150.5, hours["OvertimeHours"]);
@@ -143,7 +148,7 @@ namespace OSHAMgr.Tests
                         Ui.Click(calc, "btnCancel");
                     }),
                     Ui.Exit);
-                DataRow hours = Ui.ReadData().Tables["memTotalHours"].Select("Year=" + LastYear).Single();
+                DataRow hours = SavedHours();
                 Assert.Equal(0, hours["FullTimeEmployees"]);
                 Assert.Equal(0.0, hours["YearHours"]);
                 Assert.Equal(0.0, hours["OvertimeHours"]);
