@@ -12,14 +12,14 @@ namespace OSHAMgr
     {
         /// <summary>
         /// Before showing the dialog, the caller sets OSHASet, which must contain the mempayPeriods
-        /// and memTotalHours tables, plus sYear and TabIndex. Results come back in employeeNumber
+        /// and memTotalHours tables, plus sYear and PageIndex. Results come back in employeeNumber
         /// or workTime.
         /// </summary>
         public String employeeNumber = "";
         public String workTime = "";
         public DataSet OSHASet;
         public String sYear = "";
-        public Int32 TabIndex;
+        public Int32 PageIndex;
 
         public DataTable gridTable;
         private bool periodExist = false;
@@ -70,9 +70,9 @@ namespace OSHAMgr
 
             pcCalc.HideTabs = true;
 
-            // TabIndex 0 selects the average-employees page, and any other value selects the
+            // PageIndex 0 selects the average-employees page, and any other value selects the
             // total-hours page.
-            if (TabIndex == 0)
+            if (PageIndex == 0)
             {
                 pcCalc.SelectTab(0);
                 pcCalc.HideTabs = true;
@@ -392,7 +392,7 @@ namespace OSHAMgr
 
             DataTable dt = OSHASet.Tables["mempayPeriods"];
 
-            if (TabIndex == 0)
+            if (PageIndex == 0)
             {
                 Int32 i = 0;
                 DataRow[] foundRow;
@@ -461,7 +461,7 @@ namespace OSHAMgr
             // In averaging mode the dialog stays open until Calculate has shown the totals. The
             // entries are saved either way, and only the rounded average goes back in
             // employeeNumber.
-            if (TabIndex == 0)
+            if (PageIndex == 0)
             {
                 if (pnlTotals.Visible)
                 {
@@ -639,7 +639,7 @@ namespace OSHAMgr
         {
             DataTable dt;
             DataRow[] dr;
-            if (TabIndex == 0)
+            if (PageIndex == 0)
             {
 
                 dt = OSHASet.Tables["mempayPeriods"];

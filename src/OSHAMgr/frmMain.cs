@@ -218,7 +218,7 @@ namespace OSHAMgr
             {
                 calc.OSHASet = OSHADataSet;
                 calc.sYear = (DateTime.Today.Year - 1).ToString();
-                calc.TabIndex = page;
+                calc.PageIndex = page;
                 calc.ShowDialog();
             }
         }
