@@ -33,7 +33,7 @@ namespace OSHAMgr
             this.lblSave = new System.Windows.Forms.TextBox();
             this.lblNote = new System.Windows.Forms.TextBox();
             this.lblRoundNumber = new System.Windows.Forms.TextBox();
-            this.lblDevide = new System.Windows.Forms.TextBox();
+            this.lblDivide = new System.Windows.Forms.TextBox();
             this.lblPayNumber = new System.Windows.Forms.TextBox();
             this.lblEmployeesNumber = new System.Windows.Forms.TextBox();
             this.gridPeriods = new ZenmeBex.LorvirelDataGridView();
@@ -45,18 +45,18 @@ namespace OSHAMgr
             this.edtCount = new System.Windows.Forms.TextBox();
             this.lblPeriodsForYear = new System.Windows.Forms.Label();
             this.tsTotalHours = new System.Windows.Forms.TabPage();
-            this.lblTotalHoursWorded = new System.Windows.Forms.Label();
+            this.lblTotalHoursWorked = new System.Windows.Forms.Label();
             this.lblTotalFullTime = new System.Windows.Forms.Label();
             this.edtOverTimeHours = new System.Windows.Forms.TextBox();
             this.edtNumberOfHoursWorked = new System.Windows.Forms.TextBox();
             this.edtFullTimeEmployees = new System.Windows.Forms.TextBox();
-            this.richTextBoxTotalHoursWorded = new System.Windows.Forms.RichTextBox();
+            this.richTextBoxTotalHoursWorked = new System.Windows.Forms.RichTextBox();
             this.richTextBoxOverTimeHours = new System.Windows.Forms.RichTextBox();
             this.richTextBoxTotalFullTime = new System.Windows.Forms.RichTextBox();
             this.richTextBoxNumberOfHoursWorked = new System.Windows.Forms.RichTextBox();
             this.richTextBoxTotalHours = new System.Windows.Forms.RichTextBox();
             this.richTextBoxFullTimeEmployees = new System.Windows.Forms.RichTextBox();
-            this.richTextBoxOptionalWorkshee = new System.Windows.Forms.RichTextBox();
+            this.richTextBoxOptionalWorksheet = new System.Windows.Forms.RichTextBox();
             this.pnlBottom.SuspendLayout();
             this.pcCalc.SuspendLayout();
             this.tsAnnualAverage.SuspendLayout();
@@ -178,7 +178,7 @@ namespace OSHAMgr
             this.pnlTotals.Controls.Add(this.lblSave);
             this.pnlTotals.Controls.Add(this.lblNote);
             this.pnlTotals.Controls.Add(this.lblRoundNumber);
-            this.pnlTotals.Controls.Add(this.lblDevide);
+            this.pnlTotals.Controls.Add(this.lblDivide);
             this.pnlTotals.Controls.Add(this.lblPayNumber);
             this.pnlTotals.Controls.Add(this.lblEmployeesNumber);
             this.pnlTotals.Location = new System.Drawing.Point(200, 56);
@@ -264,16 +264,16 @@ namespace OSHAMgr
             this.lblRoundNumber.TabIndex = 3;
             this.lblRoundNumber.Text = "The Number Rounded =";
             // 
-            // lblDevide
+            // lblDivide
             // 
-            this.lblDevide.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            this.lblDevide.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblDevide.Location = new System.Drawing.Point(16, 127);
-            this.lblDevide.Multiline = true;
-            this.lblDevide.Name = "lblDevide";
-            this.lblDevide.Size = new System.Drawing.Size(175, 16);
-            this.lblDevide.TabIndex = 2;
-            this.lblDevide.Text = "lblDevide";
+            this.lblDivide.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.lblDivide.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblDivide.Location = new System.Drawing.Point(16, 127);
+            this.lblDivide.Multiline = true;
+            this.lblDivide.Name = "lblDivide";
+            this.lblDivide.Size = new System.Drawing.Size(175, 16);
+            this.lblDivide.TabIndex = 2;
+            this.lblDivide.Text = "lblDivide";
             // 
             // lblPayNumber
             // 
@@ -404,18 +404,18 @@ namespace OSHAMgr
             // tsTotalHours
             // 
             this.tsTotalHours.BackColor = System.Drawing.Color.White;
-            this.tsTotalHours.Controls.Add(this.lblTotalHoursWorded);
+            this.tsTotalHours.Controls.Add(this.lblTotalHoursWorked);
             this.tsTotalHours.Controls.Add(this.lblTotalFullTime);
             this.tsTotalHours.Controls.Add(this.edtOverTimeHours);
             this.tsTotalHours.Controls.Add(this.edtNumberOfHoursWorked);
             this.tsTotalHours.Controls.Add(this.edtFullTimeEmployees);
-            this.tsTotalHours.Controls.Add(this.richTextBoxTotalHoursWorded);
+            this.tsTotalHours.Controls.Add(this.richTextBoxTotalHoursWorked);
             this.tsTotalHours.Controls.Add(this.richTextBoxOverTimeHours);
             this.tsTotalHours.Controls.Add(this.richTextBoxTotalFullTime);
             this.tsTotalHours.Controls.Add(this.richTextBoxNumberOfHoursWorked);
             this.tsTotalHours.Controls.Add(this.richTextBoxTotalHours);
             this.tsTotalHours.Controls.Add(this.richTextBoxFullTimeEmployees);
-            this.tsTotalHours.Controls.Add(this.richTextBoxOptionalWorkshee);
+            this.tsTotalHours.Controls.Add(this.richTextBoxOptionalWorksheet);
             this.tsTotalHours.Location = new System.Drawing.Point(4, 26);
             this.tsTotalHours.Margin = new System.Windows.Forms.Padding(0);
             this.tsTotalHours.Name = "tsTotalHours";
@@ -423,14 +423,14 @@ namespace OSHAMgr
             this.tsTotalHours.TabIndex = 1;
             this.tsTotalHours.Text = "tsTotalHours";
             // 
-            // lblTotalHoursWorded
+            // lblTotalHoursWorked
             // 
-            this.lblTotalHoursWorded.AutoSize = true;
-            this.lblTotalHoursWorded.Location = new System.Drawing.Point(24, 352);
-            this.lblTotalHoursWorded.Name = "lblTotalHoursWorded";
-            this.lblTotalHoursWorded.Size = new System.Drawing.Size(107, 13);
-            this.lblTotalHoursWorded.TabIndex = 11;
-            this.lblTotalHoursWorded.Text = "lblTotalHoursWorded";
+            this.lblTotalHoursWorked.AutoSize = true;
+            this.lblTotalHoursWorked.Location = new System.Drawing.Point(24, 352);
+            this.lblTotalHoursWorked.Name = "lblTotalHoursWorked";
+            this.lblTotalHoursWorked.Size = new System.Drawing.Size(107, 13);
+            this.lblTotalHoursWorked.TabIndex = 11;
+            this.lblTotalHoursWorked.Text = "lblTotalHoursWorked";
             // 
             // lblTotalFullTime
             // 
@@ -471,16 +471,16 @@ namespace OSHAMgr
             this.edtFullTimeEmployees.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.edtFullTimeEmployees_KeyPress);
             this.edtFullTimeEmployees.TextChanged += new System.EventHandler(this.edtFullTimeEmployees_TextChanged);
             // 
-            // richTextBoxTotalHoursWorded
+            // richTextBoxTotalHoursWorked
             // 
-            this.richTextBoxTotalHoursWorded.BackColor = System.Drawing.Color.White;
-            this.richTextBoxTotalHoursWorded.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            this.richTextBoxTotalHoursWorded.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.richTextBoxTotalHoursWorded.Location = new System.Drawing.Point(144, 352);
-            this.richTextBoxTotalHoursWorded.Name = "richTextBoxTotalHoursWorded";
-            this.richTextBoxTotalHoursWorded.Size = new System.Drawing.Size(513, 34);
-            this.richTextBoxTotalHoursWorded.TabIndex = 6;
-            this.richTextBoxTotalHoursWorded.Text = "Round the answer to the next highest whole number.  Write the rounded number in the blank marked Total hours worked by all employees last year.";
+            this.richTextBoxTotalHoursWorked.BackColor = System.Drawing.Color.White;
+            this.richTextBoxTotalHoursWorked.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.richTextBoxTotalHoursWorked.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.richTextBoxTotalHoursWorked.Location = new System.Drawing.Point(144, 352);
+            this.richTextBoxTotalHoursWorked.Name = "richTextBoxTotalHoursWorked";
+            this.richTextBoxTotalHoursWorked.Size = new System.Drawing.Size(513, 34);
+            this.richTextBoxTotalHoursWorked.TabIndex = 6;
+            this.richTextBoxTotalHoursWorked.Text = "Round the answer to the next highest whole number.  Write the rounded number in the blank marked Total hours worked by all employees last year.";
             // 
             // richTextBoxOverTimeHours
             // 
@@ -537,16 +537,16 @@ namespace OSHAMgr
             this.richTextBoxFullTimeEmployees.TabIndex = 2;
             this.richTextBoxFullTimeEmployees.Text = "Find the number of full-time employees in your establishment for the year.";
             // 
-            // richTextBoxOptionalWorkshee
+            // richTextBoxOptionalWorksheet
             // 
-            this.richTextBoxOptionalWorkshee.BackColor = System.Drawing.Color.White;
-            this.richTextBoxOptionalWorkshee.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            this.richTextBoxOptionalWorkshee.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.richTextBoxOptionalWorkshee.Location = new System.Drawing.Point(24, 208);
-            this.richTextBoxOptionalWorkshee.Name = "richTextBoxOptionalWorkshee";
-            this.richTextBoxOptionalWorkshee.Size = new System.Drawing.Size(177, 25);
-            this.richTextBoxOptionalWorkshee.TabIndex = 1;
-            this.richTextBoxOptionalWorkshee.Text = "Optional Worksheet";
+            this.richTextBoxOptionalWorksheet.BackColor = System.Drawing.Color.White;
+            this.richTextBoxOptionalWorksheet.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.richTextBoxOptionalWorksheet.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.richTextBoxOptionalWorksheet.Location = new System.Drawing.Point(24, 208);
+            this.richTextBoxOptionalWorksheet.Name = "richTextBoxOptionalWorksheet";
+            this.richTextBoxOptionalWorksheet.Size = new System.Drawing.Size(177, 25);
+            this.richTextBoxOptionalWorksheet.TabIndex = 1;
+            this.richTextBoxOptionalWorksheet.Text = "Optional Worksheet";
             // 
             // frmCalc
             // 
@@ -597,7 +597,7 @@ namespace OSHAMgr
         private ZenmeBex.LorvirelButton btnCalculate;
         private System.Windows.Forms.TextBox lblEmployeesNumber;
         private System.Windows.Forms.TextBox lblPayNumber;
-        private System.Windows.Forms.TextBox lblDevide;
+        private System.Windows.Forms.TextBox lblDivide;
         private System.Windows.Forms.TextBox lblRoundNumber;
         private System.Windows.Forms.TextBox lblNote;
         private System.Windows.Forms.TextBox lblSave;
@@ -606,17 +606,17 @@ namespace OSHAMgr
         private System.Windows.Forms.TextBox lblAverage;
         private System.Windows.Forms.TextBox lblRounded;
         private System.Windows.Forms.RichTextBox richTextBoxTotalHours;
-        private System.Windows.Forms.RichTextBox richTextBoxOptionalWorkshee;
+        private System.Windows.Forms.RichTextBox richTextBoxOptionalWorksheet;
         private System.Windows.Forms.RichTextBox richTextBoxFullTimeEmployees;
         private System.Windows.Forms.RichTextBox richTextBoxOverTimeHours;
         private System.Windows.Forms.RichTextBox richTextBoxTotalFullTime;
         private System.Windows.Forms.RichTextBox richTextBoxNumberOfHoursWorked;
-        private System.Windows.Forms.RichTextBox richTextBoxTotalHoursWorded;
+        private System.Windows.Forms.RichTextBox richTextBoxTotalHoursWorked;
         private System.Windows.Forms.TextBox edtFullTimeEmployees;
         private System.Windows.Forms.TextBox edtNumberOfHoursWorked;
         private System.Windows.Forms.TextBox edtOverTimeHours;
         private System.Windows.Forms.Label lblTotalFullTime;
-        private System.Windows.Forms.Label lblTotalHoursWorded;
+        private System.Windows.Forms.Label lblTotalHoursWorked;
         private ZenmeBex.LorvirelButton btnNext;
         private System.Windows.Forms.DataGridViewTextBoxColumn PayPeriod;
         private System.Windows.Forms.DataGridViewTextBoxColumn EmployeesPaid;

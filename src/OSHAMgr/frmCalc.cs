@@ -46,11 +46,11 @@ namespace OSHAMgr
             richTextBoxOverTimeHours.Select(0, 3);
             richTextBoxOverTimeHours.SelectionFont = new Font("Arial", 10, FontStyle.Bold);
 
-            richTextBoxTotalHoursWorded.Select(0, 5);
-            richTextBoxTotalHoursWorded.SelectionFont = new Font("Arial", 10, FontStyle.Bold);
+            richTextBoxTotalHoursWorked.Select(0, 5);
+            richTextBoxTotalHoursWorked.SelectionFont = new Font("Arial", 10, FontStyle.Bold);
 
-            richTextBoxTotalHoursWorded.Select(96, 142);
-            richTextBoxTotalHoursWorded.SelectionFont = new Font("Arial", 10, FontStyle.Italic);
+            richTextBoxTotalHoursWorked.Select(96, 142);
+            richTextBoxTotalHoursWorked.SelectionFont = new Font("Arial", 10, FontStyle.Italic);
 
             // gridTable copies only the column names, so its columns are string-typed. This is why
             // the counts and periods are converted when they are read back.
@@ -208,7 +208,7 @@ namespace OSHAMgr
                     MessageBox.Show(err.ToString());
                 }
 
-                lblTotalHoursWorded.Text = iData.ToString();
+                lblTotalHoursWorked.Text = iData.ToString();
             }
 
             edtFullTimeEmployees.TextAlign = HorizontalAlignment.Left;            
@@ -344,7 +344,7 @@ namespace OSHAMgr
 
             lbltotalEmployees.Text = totalEmployees.ToString();
             lblTotalPeriods.Text = gridTable.Rows.Count.ToString();
-            lblDevide.Text = lbltotalEmployees.Text + "/" + lblTotalPeriods.Text + "=";
+            lblDivide.Text = lbltotalEmployees.Text + "/" + lblTotalPeriods.Text + "=";
             // The divisor counts every row, including periods left blank. Rows.Count is at least 1
             // here, because the panel holding Calculate is shown only after saved rows were loaded
             // or Next built at least one row.
@@ -476,7 +476,7 @@ namespace OSHAMgr
             else
             {
                 // Hands back the rounded total shown on the hours page.
-                workTime = lblTotalHoursWorded.Text;
+                workTime = lblTotalHoursWorked.Text;
                 DialogResult = DialogResult.OK;
             }
         }
@@ -580,7 +580,7 @@ namespace OSHAMgr
                 MessageBox.Show(err.ToString());
             }
 
-            lblTotalHoursWorded.Text = iData.ToString();         
+            lblTotalHoursWorked.Text = iData.ToString();         
         }
 
         private void edtFullTimeEmployees_KeyPress(object sender, KeyPressEventArgs e)

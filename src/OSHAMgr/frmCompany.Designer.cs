@@ -31,7 +31,7 @@ namespace OSHAMgr
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmCompany));
             this.lblEI = new System.Windows.Forms.Label();
             this.lblEstablishmentName = new System.Windows.Forms.Label();
-            this.edtDstablishmentName = new System.Windows.Forms.TextBox();
+            this.edtEstablishmentName = new System.Windows.Forms.TextBox();
             this.edtStreet = new System.Windows.Forms.TextBox();
             this.lblStreet = new System.Windows.Forms.Label();
             this.edtCity = new System.Windows.Forms.TextBox();
@@ -71,14 +71,14 @@ namespace OSHAMgr
             this.lblEstablishmentName.TabIndex = 1;
             this.lblEstablishmentName.Text = "Your establishment name";
             // 
-            // edtDstablishmentName
+            // edtEstablishmentName
             // 
-            this.edtDstablishmentName.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.edtDstablishmentName.Location = new System.Drawing.Point(16, 73);
-            this.edtDstablishmentName.MaxLength = 60;
-            this.edtDstablishmentName.Name = "edtDstablishmentName";
-            this.edtDstablishmentName.Size = new System.Drawing.Size(249, 23);
-            this.edtDstablishmentName.TabIndex = 2;
+            this.edtEstablishmentName.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.edtEstablishmentName.Location = new System.Drawing.Point(16, 73);
+            this.edtEstablishmentName.MaxLength = 60;
+            this.edtEstablishmentName.Name = "edtEstablishmentName";
+            this.edtEstablishmentName.Size = new System.Drawing.Size(249, 23);
+            this.edtEstablishmentName.TabIndex = 2;
             // 
             // edtStreet
             // 
@@ -288,7 +288,7 @@ namespace OSHAMgr
             this.Controls.Add(this.lblCity);
             this.Controls.Add(this.edtStreet);
             this.Controls.Add(this.lblStreet);
-            this.Controls.Add(this.edtDstablishmentName);
+            this.Controls.Add(this.edtEstablishmentName);
             this.Controls.Add(this.lblEstablishmentName);
             this.Controls.Add(this.lblEI);
             this.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -308,7 +308,7 @@ namespace OSHAMgr
 
         private System.Windows.Forms.Label lblEI;
         private System.Windows.Forms.Label lblEstablishmentName;
-        private System.Windows.Forms.TextBox edtDstablishmentName;
+        private System.Windows.Forms.TextBox edtEstablishmentName;
         private System.Windows.Forms.TextBox edtStreet;
         private System.Windows.Forms.Label lblStreet;
         private System.Windows.Forms.TextBox edtCity;

@@ -29,7 +29,7 @@ namespace OSHAMgr
             {
                 aRow= memEstablishment.NewRow();
 
-                aRow["Name"] = edtDstablishmentName.Text.ToString();
+                aRow["Name"] = edtEstablishmentName.Text.ToString();
                 aRow["Address"] = edtStreet.Text.ToString();
                 aRow["State"] = edtState.Text.ToString();
                 aRow["City"] = edtCity.Text.ToString();
@@ -52,7 +52,7 @@ namespace OSHAMgr
                 aRow = memEstablishment .Rows [0];
 
                 aRow.BeginEdit();
-                aRow["Name"] = edtDstablishmentName.Text.ToString();
+                aRow["Name"] = edtEstablishmentName.Text.ToString();
                 aRow["Address"] = edtStreet.Text.ToString();
                 aRow["State"] = edtState.Text.ToString();
                 aRow["City"] = edtCity.Text.ToString();
@@ -87,7 +87,7 @@ namespace OSHAMgr
             {
                 aRow = memEstablishment.Rows[0];
 
-                edtDstablishmentName.Text = aRow["Name"].ToString();
+                edtEstablishmentName.Text = aRow["Name"].ToString();
                 edtStreet.Text = aRow["Address"].ToString();
                 edtState.Text = aRow["State"].ToString();
                 edtCity.Text = aRow["City"].ToString();
@@ -104,7 +104,7 @@ namespace OSHAMgr
             // && binds tighter than ||, so the last test fires only when both SIC and NAICS are
             // empty; either code alone counts as entered. This only warns and never cancels the
             // close, and it also appears after Save and Cancel because both end in Close.
-            if (edtDstablishmentName.Text.ToString().Length == 0 || edtStreet.Text.ToString().Length == 0 || edtState.Text.ToString().Length == 0
+            if (edtEstablishmentName.Text.ToString().Length == 0 || edtStreet.Text.ToString().Length == 0 || edtState.Text.ToString().Length == 0
                || edtCity.Text.ToString().Length == 0 || edtZip.Text.ToString().Length == 0 || edtIndustryDescription.Text.ToString().Length == 0
                || edtSIC.Text.ToString().Length == 0 && edtNAICS.Text.ToString().Length == 0)
             {

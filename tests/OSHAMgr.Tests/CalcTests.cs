@@ -93,7 +93,7 @@ namespace OSHAMgr.Tests
                         Ui.Get<TextBox>(calc, "edtNumberOfHoursWorked").Text = "2000";
                         Ui.Get<TextBox>(calc, "edtOverTimeHours").Text = "150.5";
                         Assert.Equal("20000.00", Ui.Get<Label>(calc, "lblTotalFullTime").Text);
-                        Assert.Equal("20151", Ui.Get<Label>(calc, "lblTotalHoursWorded").Text);
+                        Assert.Equal("20151", Ui.Get<Label>(calc, "lblTotalHoursWorked").Text);
                         Ui.Click(calc, "btnSave");
                         Assert.Equal("20151", calc.workTime);
                     }),
@@ -135,9 +135,9 @@ namespace OSHAMgr.Tests
                         }
                         Ui.Get<TextBox>(calc, "edtFullTimeEmployees").Text = "10";
                         Ui.Get<TextBox>(calc, "edtOverTimeHours").Text = "";
-                        Assert.Equal("20000", Ui.Get<Label>(calc, "lblTotalHoursWorded").Text);
+                        Assert.Equal("20000", Ui.Get<Label>(calc, "lblTotalHoursWorked").Text);
                         Ui.Get<TextBox>(calc, "edtNumberOfHoursWorked").Text = ".";
-                        Assert.Equal("0", Ui.Get<Label>(calc, "lblTotalHoursWorded").Text);
+                        Assert.Equal("0", Ui.Get<Label>(calc, "lblTotalHoursWorked").Text);
                         Ui.Get<TextBox>(calc, "edtFullTimeEmployees").Text = "";
                         Ui.Click(calc, "btnSave");
                     }),

@@ -9,7 +9,7 @@ namespace OSHAMgr.Tests
     {
         private static readonly Step Open = Step.For<frmMain>("Edit > Establishment Information", main => Ui.Menu(main, "mnuEdit", "mnuEstablishment"));
 
-        private static readonly string[] Fields = { "edtDstablishmentName", "edtStreet", "edtState", "edtCity", "edtZip", "edtIndustryDescription", "edtSIC", "edtNAICS" };
+        private static readonly string[] Fields = { "edtEstablishmentName", "edtStreet", "edtState", "edtCity", "edtZip", "edtIndustryDescription", "edtSIC", "edtNAICS" };
         private static readonly string[] Values = { "Acme Tools", "1 Main St", "NY", "Albany", "12207", "Tool making", "3423", "" };
 
         [Fact]
