@@ -66,7 +66,6 @@ namespace OSHAMgr
         private void frmCalc_Shown(object sender, EventArgs e)
         {
             DataTable dt = OSHASet.Tables["mempayPeriods"];
-            string strExecPath = Application.ExecutablePath;
 
             pcCalc.HideTabs = true;
 
@@ -144,62 +143,62 @@ namespace OSHAMgr
                         MessageBox.Show(edtFullTimeEmployees.Text.ToString() + " is not a Integer", ConstantValue.C_AppTitle);
                     }
                 }
-                double totalHoursWroded = 0;
+                double yearHours = 0;
                 if (edtNumberOfHoursWorked.Text.ToString().Length > 0)
                 {
-                    totalHoursWroded = Convert.ToDouble(edtNumberOfHoursWorked.Text.ToString());
+                    yearHours = Convert.ToDouble(edtNumberOfHoursWorked.Text.ToString());
                 }
 
                 // update total hours
-                lblTotalFullTime.Text = string.Format("{0:0.00}", Convert.ToDouble(FullTimeEmployees * totalHoursWroded));
+                lblTotalFullTime.Text = string.Format("{0:0.00}", FullTimeEmployees * yearHours);
 
-                double totalOvertimehour = 0;
+                double totalHours = 0;
                 if (edtOverTimeHours.Text.ToString().Length > 0)
                 {
                     // Total = overtime and other hours + full-time employees × hours per full-time
                     // employee. With 10 employees at 2000.0 hours and 150.5 extra, the total is
                     // 20150.5, which the block below rounds up to 20151.
-                    totalOvertimehour = Convert.ToDouble(edtOverTimeHours.Text.ToString()) + FullTimeEmployees * totalHoursWroded;
+                    totalHours = Convert.ToDouble(edtOverTimeHours.Text.ToString()) + FullTimeEmployees * yearHours;
                 }
 
-                int iData = 0;
+                int roundedHours = 0;
 
                 try
                 {
-                    int point = totalOvertimehour.ToString().IndexOf(".");
+                    int point = totalHours.ToString().IndexOf(".");
                     if (point > -1)
                     {
-                        iData = Convert.ToInt32(totalOvertimehour.ToString().Substring(0, point));
+                        roundedHours = Convert.ToInt32(totalHours.ToString().Substring(0, point));
                     }
                     else
                     {
-                        iData = Convert.ToInt32(totalOvertimehour);
+                        roundedHours = Convert.ToInt32(totalHours);
                     }
 
                     // This is the same round-up as the average: a whole number stays as it is, and
                     // any fraction moves to the next integer.
-                    if (iData < totalOvertimehour)
+                    if (roundedHours < totalHours)
                     {
-                        point = totalOvertimehour.ToString().IndexOf(".");
+                        point = totalHours.ToString().IndexOf(".");
                         if (point > -1)
                         {
-                            iData = Convert.ToInt32(totalOvertimehour.ToString().Substring(0, point)) + 1;
+                            roundedHours = Convert.ToInt32(totalHours.ToString().Substring(0, point)) + 1;
                         }
                         else
                         {
-                            iData = Convert.ToInt32(totalOvertimehour) + 1;
+                            roundedHours = Convert.ToInt32(totalHours) + 1;
                         }
                     }
                     else
                     {
-                        point = totalOvertimehour.ToString().IndexOf(".");
+                        point = totalHours.ToString().IndexOf(".");
                         if (point > -1)
                         {
-                            iData = Convert.ToInt32(totalOvertimehour.ToString().Substring(0, point));
+                            roundedHours = Convert.ToInt32(totalHours.ToString().Substring(0, point));
                         }
                         else
                         {
-                            iData = Convert.ToInt32(totalOvertimehour);
+                            roundedHours = Convert.ToInt32(totalHours);
                         }
                     }
                 }
@@ -208,7 +207,7 @@ namespace OSHAMgr
                     MessageBox.Show(err.ToString());
                 }
 
-                lblTotalHoursWorked.Text = iData.ToString();
+                lblTotalHoursWorked.Text = roundedHours.ToString();
             }
 
             edtFullTimeEmployees.TextAlign = HorizontalAlignment.Left;            
@@ -323,7 +322,7 @@ namespace OSHAMgr
         {
             Int32 totalEmployees = 0;
             Int32 firstPeriod = 0;
-            double dData = 0;
+            double average = 0;
             firstPeriod = Convert.ToInt32(gridTable.Rows[0]["Period"]);
 
             foreach (DataRow dr in gridTable.Rows)
@@ -348,41 +347,41 @@ namespace OSHAMgr
             // The divisor counts every row, including periods left blank. Rows.Count is at least 1
             // here, because the panel holding Calculate is shown only after saved rows were loaded
             // or Next built at least one row.
-            dData = Convert.ToDouble(totalEmployees) / gridTable.Rows.Count;
+            average = Convert.ToDouble(totalEmployees) / gridTable.Rows.Count;
 
-            Int32 iData = 0;
+            Int32 roundedAverage = 0;
             // Rounds the average up to the next whole number. Integer division truncates, so when
             // its result is below the exact quotient, the digits before the decimal point are
             // taken and 1 is added. For 250 employees over 26 periods, 250 / 26 = 9 is below
             // 9.615, which gives 10. For 260 over 26 the result stays 10.
-            if ((totalEmployees / gridTable.Rows.Count) < dData)
+            if ((totalEmployees / gridTable.Rows.Count) < average)
             {
-                int point = dData.ToString().IndexOf(".");
+                int point = average.ToString().IndexOf(".");
                 if (point > -1)
                 {
-                    iData = Convert.ToInt32(dData.ToString().Substring(0, point));
+                    roundedAverage = Convert.ToInt32(average.ToString().Substring(0, point));
                 }
                 else
                 {
-                    iData = Convert.ToInt32(dData.ToString());
+                    roundedAverage = Convert.ToInt32(average.ToString());
                 }
-                iData = iData + 1;
+                roundedAverage = roundedAverage + 1;
             }
             else
             {
-                int point = dData.ToString().IndexOf(".");
+                int point = average.ToString().IndexOf(".");
                 if (point > -1)
                 {
-                    iData = Convert.ToInt32(dData.ToString().Substring(0, point));
+                    roundedAverage = Convert.ToInt32(average.ToString().Substring(0, point));
                 }
                 else
                 {
-                    iData = Convert.ToInt32(dData.ToString());
+                    roundedAverage = Convert.ToInt32(average.ToString());
                 }
             }
 
-            lblAverage.Text = string.Format("{0:0.00}", dData);
-            lblRounded.Text = iData.ToString();
+            lblAverage.Text = string.Format("{0:0.00}", average);
+            lblRounded.Text = roundedAverage.ToString();
             pnlTotals.Visible = true;
         }
 
@@ -519,59 +518,59 @@ namespace OSHAMgr
                     MessageBox.Show(edtFullTimeEmployees.Text.ToString() + " is not a Integer", ConstantValue.C_AppTitle);
                 }
             }
-            double totalHoursWroded = 0;
+            double yearHours = 0;
             if (edtNumberOfHoursWorked.Text.ToString().Length > 0)
             {
                 // Text that is not yet a number, such as a lone ".", counts as 0.
-                Double.TryParse(edtNumberOfHoursWorked.Text.ToString(), out totalHoursWroded);
+                Double.TryParse(edtNumberOfHoursWorked.Text.ToString(), out yearHours);
             }
 
             // update total hours
-            lblTotalFullTime.Text = string.Format("{0:0.00}", Convert.ToDouble(FullTimeEmployees * totalHoursWroded));
+            lblTotalFullTime.Text = string.Format("{0:0.00}", FullTimeEmployees * yearHours);
 
-            double totalOvertimehour = 0;
+            double totalHours = 0;
             if (edtOverTimeHours.Text.ToString().Length > 0)
             {
-                Double.TryParse(edtOverTimeHours.Text.ToString(), out totalOvertimehour);
+                Double.TryParse(edtOverTimeHours.Text.ToString(), out totalHours);
             }
-            totalOvertimehour = totalOvertimehour + FullTimeEmployees * totalHoursWroded;
+            totalHours = totalHours + FullTimeEmployees * yearHours;
 
-            Int32 iData = 0;
+            Int32 roundedHours = 0;
             try
             {
-                int point = totalOvertimehour.ToString().IndexOf(".");
+                int point = totalHours.ToString().IndexOf(".");
                 if (point > -1)
                 {
-                    iData = Convert.ToInt32(totalOvertimehour.ToString().Substring(0, point));
+                    roundedHours = Convert.ToInt32(totalHours.ToString().Substring(0, point));
                 }
                 else
                 {
-                    iData = Convert.ToInt32(totalOvertimehour);
+                    roundedHours = Convert.ToInt32(totalHours);
                 }
 
 
-                if (iData < totalOvertimehour)
+                if (roundedHours < totalHours)
                 {
-                    point = totalOvertimehour.ToString().IndexOf(".");
+                    point = totalHours.ToString().IndexOf(".");
                     if (point > -1)
                     {
-                        iData = Convert.ToInt32(totalOvertimehour.ToString().Substring(0, point)) + 1;
+                        roundedHours = Convert.ToInt32(totalHours.ToString().Substring(0, point)) + 1;
                     }
                     else
                     {
-                        iData = Convert.ToInt32(totalOvertimehour) + 1;
+                        roundedHours = Convert.ToInt32(totalHours) + 1;
                     }
                 }
                 else
                 {
-                    point = totalOvertimehour.ToString().IndexOf(".");
+                    point = totalHours.ToString().IndexOf(".");
                     if (point > -1)
                     {
-                        iData = Convert.ToInt32(totalOvertimehour.ToString().Substring(0, point));
+                        roundedHours = Convert.ToInt32(totalHours.ToString().Substring(0, point));
                     }
                     else
                     {
-                        iData = Convert.ToInt32(totalOvertimehour);
+                        roundedHours = Convert.ToInt32(totalHours);
                     }
                 }
             }
@@ -580,14 +579,14 @@ namespace OSHAMgr
                 MessageBox.Show(err.ToString());
             }
 
-            lblTotalHoursWorked.Text = iData.ToString();         
+            lblTotalHoursWorked.Text = roundedHours.ToString();         
         }
 
         private void edtFullTimeEmployees_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Only digits and backspace (8) reach the box, and every other key, '.' included, is
+            // Only digits and backspace reach the box, and every other key, '.' included, is
             // swallowed.
-            if (e.KeyChar == 8)
+            if (e.KeyChar == (char)Keys.Back)
             {
                 return;
             }
@@ -608,7 +607,7 @@ namespace OSHAMgr
         private void edtNumberOfHoursWorked_KeyPress(object sender, KeyPressEventArgs e)
         {
             // A '.' gets through only when the text outside the selection holds none.
-            if ((e.KeyChar >= '0' && e.KeyChar <= '9') || e.KeyChar == 0x08 || (e.KeyChar == 0x2e && edtNumberOfHoursWorked.Text.Remove(edtNumberOfHoursWorked.SelectionStart, edtNumberOfHoursWorked.SelectionLength).IndexOf('.') < 0))
+            if ((e.KeyChar >= '0' && e.KeyChar <= '9') || e.KeyChar == (char)Keys.Back || (e.KeyChar == '.' && edtNumberOfHoursWorked.Text.Remove(edtNumberOfHoursWorked.SelectionStart, edtNumberOfHoursWorked.SelectionLength).IndexOf('.') < 0))
             {
                 e.Handled = false;
             }
@@ -621,7 +620,7 @@ namespace OSHAMgr
         private void edtOverTimeHours_KeyPress(object sender, KeyPressEventArgs e)
         {
             // A '.' gets through only when the text outside the selection holds none.
-            if ((e.KeyChar >= '0' && e.KeyChar <= '9') || e.KeyChar == 0x08 || (e.KeyChar == 0x2e && edtOverTimeHours.Text.Remove(edtOverTimeHours.SelectionStart, edtOverTimeHours.SelectionLength).IndexOf('.') < 0))
+            if ((e.KeyChar >= '0' && e.KeyChar <= '9') || e.KeyChar == (char)Keys.Back || (e.KeyChar == '.' && edtOverTimeHours.Text.Remove(edtOverTimeHours.SelectionStart, edtOverTimeHours.SelectionLength).IndexOf('.') < 0))
             {
                 e.Handled = false;
             }
@@ -778,7 +777,7 @@ namespace OSHAMgr
         private void Control_KeyPress(object sender, KeyPressEventArgs e)
         {
             // This event handler will disable any non-numeric key presses.
-            if (Char.IsNumber(e.KeyChar) || e.KeyChar == (char)8)
+            if (Char.IsNumber(e.KeyChar) || e.KeyChar == (char)Keys.Back)
             {
                 e.Handled = false;
             }
