@@ -155,7 +155,7 @@ namespace OSHAMgr
 			// pbSplash
 			// 
 			this.pbSplash.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.pbSplash.Image = ((System.Drawing.Image)(Properties.Resources.Splash));
+			this.pbSplash.Image = Properties.Resources.Splash;
 			this.pbSplash.Location = new System.Drawing.Point(0, 0);
 			this.pbSplash.Name = "pbSplash";
 			this.pbSplash.Size = new System.Drawing.Size(531, 454);
@@ -179,9 +179,9 @@ namespace OSHAMgr
 			// 
 			// btnPasswordCancel
 			// 
-			this.btnPasswordCancel.BackgroundImage = ((System.Drawing.Image)(Properties.Resources.Button));
+			this.btnPasswordCancel.BackgroundImage = Properties.Resources.Button;
 			this.btnPasswordCancel.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-			this.btnPasswordCancel.BackgroundImagePressed = ((System.Drawing.Image)(Properties.Resources.ButtonDown));
+			this.btnPasswordCancel.BackgroundImagePressed = Properties.Resources.ButtonDown;
 			this.btnPasswordCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
 			this.btnPasswordCancel.FlatAppearance.BorderSize = 0;
 			this.btnPasswordCancel.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -197,9 +197,9 @@ namespace OSHAMgr
 			// 
 			// btnPasswordOK
 			// 
-			this.btnPasswordOK.BackgroundImage = ((System.Drawing.Image)(Properties.Resources.Button));
+			this.btnPasswordOK.BackgroundImage = Properties.Resources.Button;
 			this.btnPasswordOK.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-			this.btnPasswordOK.BackgroundImagePressed = ((System.Drawing.Image)(Properties.Resources.ButtonDown));
+			this.btnPasswordOK.BackgroundImagePressed = Properties.Resources.ButtonDown;
 			this.btnPasswordOK.FlatAppearance.BorderSize = 0;
 			this.btnPasswordOK.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
 			this.btnPasswordOK.Font = new System.Drawing.Font("Microsoft Sans Serif", 8F);
@@ -269,9 +269,9 @@ namespace OSHAMgr
 			// 
 			// btnAgree
 			// 
-			this.btnAgree.BackgroundImage = ((System.Drawing.Image)(Properties.Resources.Button));
+			this.btnAgree.BackgroundImage = Properties.Resources.Button;
 			this.btnAgree.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-			this.btnAgree.BackgroundImagePressed = ((System.Drawing.Image)(Properties.Resources.ButtonDown));
+			this.btnAgree.BackgroundImagePressed = Properties.Resources.ButtonDown;
 			this.btnAgree.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.btnAgree.FlatAppearance.BorderSize = 0;
 			this.btnAgree.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -516,8 +516,7 @@ namespace OSHAMgr
 		{
 			if(e.KeyCode == Keys.Return)
 			{
-				EventArgs ex = new EventArgs();
-				btnPasswordOK_Click(btnPasswordOK, ex);
+				btnPasswordOK_Click(btnPasswordOK, EventArgs.Empty);
 			}			
 		}
 
@@ -571,7 +570,7 @@ namespace OSHAMgr
 			nSeconds = DateTime.Now.Second * 1000;
 			nMilliseconds = DateTime.Now.Millisecond;
 
-			nDecimal = (nHour+nMinutes+nSeconds+nMilliseconds)/Convert.ToDouble(86400000);
+			nDecimal = (nHour+nMinutes+nSeconds+nMilliseconds)/86400000.0;
 			nNow = nDays + nDecimal;
 			sNow = Convert.ToString(nNow);
 
@@ -622,7 +621,7 @@ namespace OSHAMgr
 				string sNow = "";
 				string szSubString;
 
-				string x = "";
+				string expectedKey = "";
 
 				for(i = 1; i<=10;i++)
 				{
@@ -656,11 +655,11 @@ namespace OSHAMgr
 
 					if(szSubString != "" && Char.IsDigit(szSubString, 0))
 					{
-						x = x + (Convert.ToString((Convert.ToInt32(szSubString) + 65)));
+						expectedKey = expectedKey + (Convert.ToString((Convert.ToInt32(szSubString) + 65)));
 					}
 				}
 
-				if(edtGen.Text == x)
+				if(edtGen.Text == expectedKey)
 				{
 					dsOSHADataSet.Tables["memEstablishment"].Rows[0].BeginEdit();
 					dsOSHADataSet.Tables["memEstablishment"].Rows[0]["ShowLogin"] = false;

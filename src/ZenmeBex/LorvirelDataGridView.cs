@@ -39,12 +39,11 @@ namespace ZenmeBex {
 				// Wheel up (positive Delta) selects the previous row. The index is clamped, so the
 				// first and last rows stay put.
 				int direction = e.Delta > 0 ? -1 : 1;
-				int curRow = -1;
-				curRow = CurrentCell.RowIndex;
+				int curRow = CurrentCell.RowIndex;
 				if(curRow == -1)
 					return;
 
-				int newRowIndex = curRow + (int)direction;
+				int newRowIndex = curRow + direction;
 				if(newRowIndex >= this.Rows.Count) {
 					newRowIndex = this.Rows.Count - 1;
 				} else if(newRowIndex < 0) {

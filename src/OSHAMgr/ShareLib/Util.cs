@@ -479,7 +479,7 @@ namespace OSHAMgr.ShareLib {
 		public static string getOSHAPath() {
 			// Shared all-users application data folder. It is created on first use, and on failure
 			// the error is shown but the path is still returned.
-			string targetdir = Util.GetSpecialFolderPath((IntPtr)0, ShellSpecialFolders.COMMON_APPDATA) + @"\OSHA";
+			string targetdir = Util.GetSpecialFolderPath(IntPtr.Zero, ShellSpecialFolders.COMMON_APPDATA) + @"\OSHA";
 			try {
 				if (!System.IO.Directory.Exists(targetdir))
 					System.IO.Directory.CreateDirectory(targetdir);

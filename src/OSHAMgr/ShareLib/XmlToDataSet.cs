@@ -84,11 +84,6 @@ namespace OSHAMgr.ShareLib
             FileStream fs = null;
             try
             {
-                DataSet objDs = new DataSet();
-                // This replaces the new DataSet with the caller's own set, so the caller's data is
-                // written as is.
-                objDs = pOSHASet;
-
                 if (fileName.Length > 0)
                 {
                     // Create a file stream
@@ -98,7 +93,7 @@ namespace OSHAMgr.ShareLib
                     DeflateStream compStream = new DeflateStream(fs, CompressionMode.Compress, false);
 
                     // Write the schema as well as the data
-                    objDs.WriteXml(compStream, XmlWriteMode.WriteSchema);
+                    pOSHASet.WriteXml(compStream, XmlWriteMode.WriteSchema);
 
                     // Close and clean up the compression stream
                     compStream.Close();
