@@ -528,12 +528,12 @@ namespace OSHAMgr
             // update total hours
             lblTotalFullTime.Text = string.Format("{0:0.00}", FullTimeEmployees * yearHours);
 
-            double totalHours = 0;
+            double overtimeHours = 0;
             if (edtOverTimeHours.Text.ToString().Length > 0)
             {
-                Double.TryParse(edtOverTimeHours.Text.ToString(), out totalHours);
+                Double.TryParse(edtOverTimeHours.Text.ToString(), out overtimeHours);
             }
-            totalHours = totalHours + FullTimeEmployees * yearHours;
+            double totalHours = overtimeHours + FullTimeEmployees * yearHours;
 
             Int32 roundedHours = 0;
             try
