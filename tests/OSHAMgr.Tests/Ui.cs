@@ -232,16 +232,27 @@ namespace OSHAMgr.Tests
 
         /// <summary>
         /// A dialog of type T, or the main window, on top. The main window counts only once its
-        /// start has run: the last start dialog's modal loop can still tick after that dialog is
-        /// gone, and until the start ends the main window cancels its own closing.
+        /// start has run, since until then it cancels its own closing, and only once the dialog
+        /// opened before has returned from ShowDialog: a dialog's modal loop can still tick after
+        /// the dialog is gone, and a quit posted from there would end that loop, not the program's.
         /// </summary>
         public static Step For<T>(string name, Action<T> act) where T : Form
         {
             Step step = new Step();
             step.Name = name;
-            step.Matches = form => form.GetType() == typeof(T) && (form.Modal || form is frmMain && !(bool)Starting.GetValue(form));
+            step.Matches = form => form.GetType() == typeof(T) && (form.Modal || form is frmMain && !(bool)Starting.GetValue(form) && !InDialogLoop());
             step.Act = form => act((T)form);
             return step;
+        }
+
+        private static bool InDialogLoop()
+        {
+            foreach (StackFrame frame in new StackTrace().GetFrames())
+            {
+                if (frame.GetMethod().DeclaringType == typeof(Form) && frame.GetMethod().Name == "ShowDialog")
+                    return true;
+            }
+            return false;
         }
 
         /// <summary>
