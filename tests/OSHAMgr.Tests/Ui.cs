@@ -224,23 +224,22 @@ namespace OSHAMgr.Tests
 
     public class Step
     {
-        private static readonly FieldInfo Starting = typeof(frmMain).GetField("starting", BindingFlags.Instance | BindingFlags.NonPublic);
-
         public string Name;
         public Func<Form, bool> Matches;
         public Action<Form> Act;
 
         /// <summary>
-        /// A dialog of type T, or the main window, on top. The main window counts only once its
-        /// start has run, since until then it cancels its own closing, and only once the dialog
-        /// opened before has returned from ShowDialog: a dialog's modal loop can still tick after
-        /// the dialog is gone, and a quit posted from there would end that loop, not the program's.
+        /// A dialog of type T, or the main window, on top. The main window counts only once the
+        /// dialog opened before has returned from ShowDialog: a dialog's modal loop can still tick
+        /// after the dialog is gone, and a quit posted from there would end that loop, not the
+        /// program's. This also holds it back until its start has run, as the start's dialogs and
+        /// message boxes all run in ShowDialog.
         /// </summary>
         public static Step For<T>(string name, Action<T> act) where T : Form
         {
             Step step = new Step();
             step.Name = name;
-            step.Matches = form => form.GetType() == typeof(T) && (form.Modal || form is frmMain && !(bool)Starting.GetValue(form) && !InDialogLoop());
+            step.Matches = form => form.GetType() == typeof(T) && (form.Modal || form is frmMain && !InDialogLoop());
             step.Act = form => act((T)form);
             return step;
         }
